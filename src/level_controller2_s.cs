@@ -1,0 +1,236 @@
+using UnityEngine;
+
+[System.Serializable]
+public class level_controller2_s : MonoBehaviour {
+
+	public GameObject boss1;
+	public GameObject boss2;
+	public GameObject boss3;
+	
+	
+	public GameObject enemy;
+	public GameObject enemy1;
+	public GameObject enemy2;
+	public GameObject enemy3;
+		public GameObject enemy4;
+		public GameObject enemy5;
+		public GameObject enemy6;
+		public GameObject enemy7;
+		public GameObject enemy8;
+		public GameObject enemy9;
+		public GameObject enemy10;
+			public GameObject enemy11;
+			public GameObject enemy12;
+			public GameObject enemy13;
+			public GameObject enemy14;
+			public GameObject enemy15;
+			public GameObject enemy16;
+			public GameObject enemy17;
+			public GameObject enemy18;
+
+	
+	
+	public GameObject mini_boss1;
+		public GameObject mini_boss2;
+	
+		public GameObject boss1_bomb;
+	
+		private GameObject my_camera;
+		private float y;
+		private gg_s my_gg_s;
+		private int step;
+		private int step2;
+		
+		private  enemy1_s enemy1_s;
+		private  enemy2_s enemy2_s;
+		private  enemy3_s enemy3_s;
+		private  enemy4_s enemy4_s;
+		private  enemy5_s enemy5_s;
+		private  enemy6_s enemy6_s;
+		private  enemy7_s enemy7_s;
+		private  enemy8_s enemy8_s;
+		private  enemy9_s enemy9_s;
+		private  enemy10_s enemy10_s;
+		private  enemy11_s enemy11_first_s;
+		private  enemy11_s enemy11_second_s;
+		private  enemy12_s enemy12_s;
+		private  enemy13_s enemy13_s;
+		private  enemy14_s enemy14_s;
+		private  enemy15_s enemy15_s;
+		private  enemy16_s enemy16_s;
+		private  enemy17_s enemy17_s;
+		private  enemy18_s enemy18_s;
+		
+		private  mini_boss1_s mini_boss1_s;
+		private  mini_boss2_s mini_boss2_s;
+		
+		private  boss1_bomb_s boss1_bomb_s;
+
+		private int[] rel;
+
+
+		public GameObject bonus;
+
+		private  bonus_base_s bonus_s;
+
+
+	private int boss_create;
+
+	private int next_level=3;
+
+	private GameObject boss;
+
+	public GameObject end_gui;
+	private int one_finish=0;
+
+		private GameObject sky;
+
+		private float sky_alpha=1;
+
+	// Use this for initialization
+	void Start () {
+			my_camera=GameObject.Find("camera");
+			my_gg_s =GameObject.Find("gg").GetComponent("gg_s") as gg_s;
+				rel = new int[5];
+
+				rel[0]=200;
+
+				sky=GameObject.Find("plane4");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+			
+			
+			sky.renderer.material.SetColor("_Color", new Color(1.0f, 1.0f, 1.0f, sky_alpha));
+			
+		if(boss==null)
+		step++;
+
+		if(my_gg_s.dead>0)
+		step=0;
+
+
+		if(step>200 && step<500)
+		{
+			rel[0]++;
+			
+			if(rel[0]>80)
+			{
+				rel[0]=0;
+
+				boss1_bomb_s=Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation).GetComponent("boss1_bomb_s") as boss1_bomb_s;
+						
+						boss1_bomb_s.my_camera=my_camera;
+						boss1_bomb_s.my_gg_s=my_gg_s;
+			}
+			
+			
+			
+			
+			if(sky_alpha>0.6f)
+				{
+					sky_alpha-=0.01f;
+				}
+			
+		}
+		
+		
+		if(step>700 && step<1200)
+		{
+			rel[0]++;
+			
+			if(rel[0]>20)
+			{
+				rel[0]=0;
+
+				boss1_bomb_s=Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation).GetComponent("boss1_bomb_s") as boss1_bomb_s;
+						
+						boss1_bomb_s.my_camera=my_camera;
+						boss1_bomb_s.my_gg_s=my_gg_s;
+			}
+			
+			
+			
+			
+			if(sky_alpha>0.3f)
+				{
+					sky_alpha-=0.01f;
+				}
+			
+		}
+		
+		
+		if(step>1450)
+		{
+			
+			
+			if(boss==null)
+			{
+				if(sky_alpha<1)
+				{
+					sky_alpha+=0.01f;
+				}
+				
+				
+			}
+			
+			
+			
+		}
+
+		
+		
+		if(step==1450)
+		{
+			
+			if(boss_create==0)
+			{
+				boss_create=1;
+
+				
+
+				boss=Instantiate(boss1,new Vector3(0,my_camera.transform.position.y+100,my_camera.transform.position.z+120),boss1.transform.rotation);
+						
+						
+				
+						
+			
+			}
+			
+		}
+		
+		
+		
+		if(step>1600 && boss==null && my_gg_s.dead==0 && one_finish==0)
+		{
+			one_finish=1;
+		
+				stat_gui_s  my_load_progress_s =Instantiate(end_gui,transform.position,Quaternion.Euler(0,0, 0)).GetComponent("stat_gui_s") as stat_gui_s;
+				
+				my_load_progress_s.next_level=next_level;
+				
+				
+				my_gg_s.to_side=1;
+				
+				
+		}
+
+
+
+	}
+	
+	
+	
+	public virtual  void  pause (){
+		enabled = false;
+	}
+	public virtual  void  play (){
+		enabled = true;
+	}
+	
+	
+	public virtual  void  load_time (){
+		step = 0;
+	}
+}
