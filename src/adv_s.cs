@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class adv_s : url_button_s {
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class bonus_base_s : MonoBehaviour {
+	public int index;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class enemy13_s : MonoBehaviour {
+	public GameObject my_camera;
+	public gg_s my_gg_s;
+	public int hp;
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class enemy15_s : MonoBehaviour {
+}

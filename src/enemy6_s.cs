@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class enemy6_s : MonoBehaviour {
+	public GameObject my_camera;
+	public gg_s my_gg_s;
+	public int y;
+	public float target_y;
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class enemy7_s : MonoBehaviour {
+}

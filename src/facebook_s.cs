@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class facebook_s : url_button_s {
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class mini_boss3_s : MonoBehaviour {
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class moregames_s : url_button_s {
+}
