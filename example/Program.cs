@@ -89,7 +89,7 @@ public static class Program
 	}
 
 	// The public fields of each script of the object.
-	static string Fields(GameObject o)
+	public static string Fields(GameObject o)
 	{
 		var parts = new List<string>();
 		foreach (var script in o.GetComponents<MonoBehaviour>())
