@@ -55,4 +55,95 @@ public class LevelTests
 		Assert.Equal(1, Script<gg_s>("gg").to_side);
 		Assert.Equal(level + 1, PlayerPrefs.GetInt("level"));
 	}
+
+	[Fact]
+	public void StepIsHeldWhileTheMiniBossLives()
+	{
+		Load("level1");
+		Frames(1300);
+		GameObject mini_boss = Assert.Single(Named("mini_boss1(Clone)"));
+		Frames(100);
+		Assert.DoesNotContain(Named("enemy4(Clone)"), o => o.GetComponent<enemy4_s>().speed_y == 20);
+		Assert.Equal(new Color(0.17f, 0.4f, 1), GameObject.Find("camera").camera.backgroundColor);
+		Assert.Equal(0.6f, GameObject.Find("plane4").renderer.material.GetColor("_Color").a, 2);
+		Object.Destroy(mini_boss);
+		Frames(50);
+		Assert.DoesNotContain(Named("enemy4(Clone)"), o => o.GetComponent<enemy4_s>().speed_y == 20);
+		Frames(1);
+		Assert.Single(Named("enemy4(Clone)"), o => o.GetComponent<enemy4_s>().speed_y == 20);
+	}
+
+	[Fact]
+	public void StepIsHeldWhileTheBossLives()
+	{
+		Load("level8");
+		Frames(2100);
+		GameObject boss = Assert.Single(Named("boss3(Clone)"));
+		Assert.Empty(Ends());
+		Object.Destroy(boss);
+		Frames(200);
+		Assert.Empty(Ends());
+		Frames(2);
+		Assert.Single(Ends());
+	}
+
+	[Theory]
+	// Death sets the step to 0 after that frame's count, load_time before it.
+	[InlineData("dead", 249)]
+	[InlineData("load_time", 248)]
+	public void DeathAndLoadTimeRestartTheSchedule(string how, int frames_before_spawn)
+	{
+		Load("level1");
+		Frames(200);
+		if (how == "dead")
+			Script<gg_s>("gg").dead = 1;
+		else
+			GameObject.Find("level_controller").SendMessage("load_time");
+		Frames(1);
+		Script<gg_s>("gg").dead = 0;
+		Frames(frames_before_spawn);
+		Assert.Empty(Named("enemy4(Clone)"));
+		Frames(1);
+		Assert.Single(Named("enemy4(Clone)"));
+	}
+
+	[Fact]
+	public void PauseStopsTheScheduleUntilPlay()
+	{
+		Load("level1");
+		Frames(100);
+		GameObject.Find("level_controller").SendMessage("pause");
+		Frames(300);
+		Assert.Empty(Named("enemy4(Clone)"));
+		GameObject.Find("level_controller").SendMessage("play");
+		Frames(149);
+		Assert.Empty(Named("enemy4(Clone)"));
+		Frames(1);
+		Assert.Single(Named("enemy4(Clone)"));
+	}
+
+	[Fact]
+	public void Level20EndsAfterGameEnd()
+	{
+		Load("level20");
+		Frames(10);
+		GameObject.Find("level_controller").SendMessage("game_end");
+		Frames(248);
+		Assert.Empty(Ends());
+		Frames(1);
+		Assert.Equal(21, Assert.Single(Ends()).GetComponent<stat_gui_s>().next_level);
+	}
+
+	[Theory]
+	[InlineData(7)]
+	[InlineData(16)]
+	public void EndWaitsForNoEnemyLeft(int level)
+	{
+		PlayToEnd("level" + level, false);
+		Assert.Empty(Ends());
+		foreach (GameObject o in GameObject.FindGameObjectsWithTag("enemy"))
+			Object.Destroy(o);
+		Frames(2);
+		Assert.Single(Ends());
+	}
 }
