@@ -26,27 +26,40 @@ public static class Program
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0)
 				continue;
-			// The object's name may hold spaces ("Directional light"): the longest run of words that names one.
-			int end = Enumerable.Range(2, Math.Max(0, words.Length - 1)).Reverse().FirstOrDefault(i => GameObject.Find(string.Join(" ", words[1..i])) != null);
-			GameObject target = end > 0 ? GameObject.Find(string.Join(" ", words[1..end])) : null;
-			string[] rest = words[Math.Max(end, Math.Min(2, words.Length))..];
-			if (words[0] == "frames" && words.Length == 2 && int.TryParse(words[1], out int n))
-				Frames(n);
-			else if (words[0] == "load" && words.Length == 2)
-				Console.WriteLine(Screens.Build(words[1]) ? "loaded " + words[1] : "no screen named " + words[1]);
-			else if (new[] { "send", "move", "destroy", "show" }.Contains(words[0]) && words.Length > 1 && target == null)
-				Console.WriteLine("no object named " + words[1]);
-			else if (words[0] == "send" && rest.Length > 0)
-				target.SendMessage(rest[0], Value(rest[1..]));
-			else if (words[0] == "move" && rest.Length == 3 && rest.All(v => float.TryParse(v, out _)))
-				target.transform.position = new Vector3(float.Parse(rest[0]), float.Parse(rest[1]), float.Parse(rest[2]));
-			else if (words[0] == "destroy" && rest.Length == 0)
-				UnityEngine.Object.Destroy(target);
-			else if (words[0] == "show" && rest.Length == 0)
-				Show(target);
-			else
-				Console.WriteLine("unknown command: " + line);
+			try
+			{
+				Run(words, line);
+			}
+			catch (Exception e)
+			{
+				// As the engine's console does, a script's failure is shown and the game goes on.
+				Console.WriteLine("error: " + (e.InnerException ?? e).Message);
+			}
 		}
+	}
+
+	static void Run(string[] words, string line)
+	{
+		// The object's name may hold spaces ("Directional light"): the longest run of words that names one.
+		int end = Enumerable.Range(2, Math.Max(0, words.Length - 1)).Reverse().FirstOrDefault(i => GameObject.Find(string.Join(" ", words[1..i])) != null);
+		GameObject target = end > 0 ? GameObject.Find(string.Join(" ", words[1..end])) : null;
+		string[] rest = words[Math.Max(end, Math.Min(2, words.Length))..];
+		if (words[0] == "frames" && words.Length == 2 && int.TryParse(words[1], out int n))
+			Frames(n);
+		else if (words[0] == "load" && words.Length == 2)
+			Console.WriteLine(Screens.Build(words[1]) ? "loaded " + words[1] : "no screen named " + words[1]);
+		else if (new[] { "send", "move", "destroy", "show" }.Contains(words[0]) && words.Length > 1 && target == null)
+			Console.WriteLine("no object named " + words[1]);
+		else if (words[0] == "send" && rest.Length > 0)
+			target.SendMessage(rest[0], Value(rest[1..]));
+		else if (words[0] == "move" && rest.Length == 3 && rest.All(v => float.TryParse(v, out _)))
+			target.transform.position = new Vector3(float.Parse(rest[0]), float.Parse(rest[1]), float.Parse(rest[2]));
+		else if (words[0] == "destroy" && rest.Length == 0)
+			UnityEngine.Object.Destroy(target);
+		else if (words[0] == "show" && rest.Length == 0)
+			Show(target);
+		else
+			Console.WriteLine("unknown command: " + line);
 	}
 
 	// No value, one number, several numbers or a word, as the message's receiver takes it.
