@@ -76,11 +76,10 @@ public static class Program
 	{
 		for (int i = 0; i < n; i++)
 		{
-			List<GameObject> before = Scene.objects.ToList();
-			Screens.Frame();
-			foreach (GameObject o in Scene.objects.Except(before))
+			(List<GameObject> came, List<GameObject> left) = Screens.Frame();
+			foreach (GameObject o in came)
 				Console.WriteLine($"frame {Time.frameCount}: + {o.name} at {o.transform.position}{Fields(o)}");
-			foreach (GameObject o in before.Except(Scene.objects))
+			foreach (GameObject o in left)
 				Console.WriteLine($"frame {Time.frameCount}: - {o.name}");
 		}
 		Console.WriteLine($"frame {Time.frameCount}, ambient {RenderSettings.ambientLight}, timeScale {Time.timeScale}, screen {Application.loadedLevelName}, drawn [{string.Join(" ", GUI.drawn)}]");
@@ -97,8 +96,9 @@ public static class Program
 			Console.WriteLine($"  light intensity {l.intensity}");
 		if (o.audio is AudioSource a)
 			Console.WriteLine($"  audio volume {a.volume}");
-		if (Fields(o) != "")
-			Console.WriteLine(" " + Fields(o).TrimStart(',', ' '));
+		string fields = Fields(o);
+		if (fields != "")
+			Console.WriteLine(" " + fields.TrimStart(',', ' '));
 	}
 
 	// The public fields of each script of the object.

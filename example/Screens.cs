@@ -96,13 +96,16 @@ public static class Screens
 		return prefab;
 	}
 
-	// Plays one frame, then loads the screen that a script asked for during it.
-	public static void Frame()
+	// Plays one frame, then loads the screen that a script asked for during it; returns the objects
+	// that came into the scene and those that left it.
+	public static (List<GameObject> came, List<GameObject> left) Frame()
 	{
+		List<GameObject> before = Scene.objects.ToList();
 		Scene.Frame();
 		string asked = Application.levelToLoad;
 		Application.levelToLoad = null;
 		if (asked != null && !Build(asked))
 			Console.WriteLine("no screen named " + asked);
+		return (Scene.objects.Except(before).ToList(), before.Except(Scene.objects).ToList());
 	}
 }

@@ -18,9 +18,7 @@ public class LevelTests
 		int left = 300;
 		for (int frame = 1; frame < 6000 && left > 0; frame++)
 		{
-			List<GameObject> before = Scene.objects.ToList();
-			Frames(1);
-			came.AddRange(Scene.objects.Except(before).Select(o => (frame, o)));
+			came.AddRange(Screens.Frame().came.Select(o => (frame, o)));
 			foreach (GameObject o in Scene.objects.Where(o => o.tag == "enemy" && (shoot_all || Boss(o))).ToList())
 			{
 				Object.Destroy(o);
