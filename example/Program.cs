@@ -82,7 +82,7 @@ public static class Program
 			foreach (GameObject o in left)
 				Console.WriteLine($"frame {Time.frameCount}: - {o.name}");
 		}
-		Console.WriteLine($"frame {Time.frameCount}, ambient {RenderSettings.ambientLight}, timeScale {Time.timeScale}, screen {Application.loadedLevelName}, drawn [{string.Join(" ", GUI.drawn)}]");
+		Console.WriteLine($"frame {Time.frameCount}, ambient {RenderSettings.ambientLight}, timeScale {Time.timeScale}, screen {Application.loadedLevelName}, drawn [{string.Join(" ", GUI.drawn)}], prefs [{string.Join(" ", PlayerPrefs.ints.OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + " " + p.Value))}]");
 	}
 
 	static void Show(GameObject o)

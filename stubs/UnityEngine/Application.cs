@@ -16,10 +16,10 @@ namespace UnityEngine
 		public static void OpenURL(string url) => Console.WriteLine("Application.OpenURL " + url);
 	}
 
-	// Kept in memory only.
+	// Kept in memory only, where the host reads them.
 	public static class PlayerPrefs
 	{
-		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
+		public static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
 		public static int GetInt(string key, int defaultValue = 0) => ints.TryGetValue(key, out int v) ? v : defaultValue;
 		public static void SetInt(string key, int value) => ints[key] = value;
 		public static void DeleteAll() => ints.Clear();
