@@ -45,7 +45,7 @@ public static class Screens
 			{
 				// The pause buttons are copies made while the game is paused, the first one under the cursor.
 				string[] parts = buttons[i].Split(':');
-				GameObject o = name == "pause" ? UnityEngine.Object.Instantiate(Prefab(parts[0], parts[1]), Vector3.zero, Quaternion.Euler(0, 0, 0)) : new GameObject(parts[0]);
+				GameObject o = name == "pause" ? UnityEngine.Object.Instantiate(Prefab(parts[0], parts[1]), Vector3.zero, Quaternion.Euler(0, 0, 0)) as GameObject : new GameObject(parts[0]);
 				var button = (menu_button_s)(o.GetComponent(parts[1]) ?? o.AddComponent(scripts.GetType(parts[1])));
 				button.x = (name == "pause" ? 570 : 10) + i * 155;
 				button.y = name == "pause" ? 300 : 500;

@@ -133,7 +133,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy4_s=Instantiate(enemy4,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy4_s") as enemy4_s;
+				enemy4_s=(Instantiate(enemy4,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy4_s") as enemy4_s;
 				
 				
 				enemy4_s.my_gg_s=my_gg_s;
@@ -155,7 +155,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+				enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 				
 				
 				enemy1_s.my_gg_s=my_gg_s;
@@ -174,7 +174,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+				enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 				
 				
 				enemy1_s.my_gg_s=my_gg_s;
@@ -193,7 +193,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+				enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 				
 				
 				enemy1_s.my_gg_s=my_gg_s;
@@ -217,7 +217,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy4_s=Instantiate(enemy4,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy4_s") as enemy4_s;
+				enemy4_s=(Instantiate(enemy4,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy4_s") as enemy4_s;
 				
 				
 				enemy4_s.my_gg_s=my_gg_s;
@@ -239,7 +239,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+				enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 				
 				
 				enemy1_s.my_gg_s=my_gg_s;
@@ -258,7 +258,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+				enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 				
 				
 				enemy1_s.my_gg_s=my_gg_s;
@@ -277,7 +277,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+				enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 				
 				
 				enemy1_s.my_gg_s=my_gg_s;
@@ -297,7 +297,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy3_s=Instantiate(enemy3,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy3_s") as enemy3_s;
+				enemy3_s=(Instantiate(enemy3,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy3_s") as enemy3_s;
 				
 				
 				enemy3_s.my_gg_s=my_gg_s;
@@ -312,7 +312,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy2_s=Instantiate(enemy2,new Vector3(0,y,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)).GetComponent("enemy2_s") as enemy2_s;
+				enemy2_s=(Instantiate(enemy2,new Vector3(0,y,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy2_s") as enemy2_s;
 				
 				
 				enemy2_s.my_gg_s=my_gg_s;
@@ -325,7 +325,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy2_s=Instantiate(enemy2,new Vector3(0,y,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)).GetComponent("enemy2_s") as enemy2_s;
+				enemy2_s=(Instantiate(enemy2,new Vector3(0,y,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy2_s") as enemy2_s;
 				
 				
 				enemy2_s.my_gg_s=my_gg_s;
@@ -343,7 +343,7 @@ public class level_controller1_s : MonoBehaviour {
 		if(step==1000)
 		{
 			
-				bonus_s=Instantiate(bonus,new Vector3(0,my_camera.transform.position.y,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)).GetComponent("bonus_base_s") as bonus_base_s;
+				bonus_s=(Instantiate(bonus,new Vector3(0,my_camera.transform.position.y,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("bonus_base_s") as bonus_base_s;
 			
 				bonus_s.index=2;
 		}
@@ -365,7 +365,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 								y=-30+(10*y);
 			
-								enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+								enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 								enemy1_s.my_gg_s=my_gg_s;
 								enemy1_s.my_camera=my_camera;
 								enemy1_s.speed=0.8f;
@@ -382,7 +382,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 											y=-30+(10*y);
 			
-											enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+											enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 											
 											
 											enemy1_s.my_gg_s=my_gg_s;
@@ -417,7 +417,7 @@ public class level_controller1_s : MonoBehaviour {
 						{
 								boss_create=1;
 						
-								mini_boss1_s=Instantiate(mini_boss1,new Vector3(0,my_camera.transform.position.y+150,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)).GetComponent("mini_boss1_s") as mini_boss1_s;
+								mini_boss1_s=(Instantiate(mini_boss1,new Vector3(0,my_camera.transform.position.y+150,my_camera.transform.position.z+150),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("mini_boss1_s") as mini_boss1_s;
 								mini_boss1_s.my_gg_s=my_gg_s;
 								mini_boss1_s.my_camera=my_camera;
 						
@@ -442,7 +442,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 				y=-30+(10*y);
 			
-				enemy4_s=Instantiate(enemy4,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy4_s") as enemy4_s;
+				enemy4_s=(Instantiate(enemy4,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy4_s") as enemy4_s;
 				
 				
 				enemy4_s.my_gg_s=my_gg_s;
@@ -467,7 +467,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 								y=-30+(10*y);
 			
-								enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+180),Quaternion.Euler(0,0, -40)).GetComponent("enemy1_s") as enemy1_s;
+								enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+180),Quaternion.Euler(0,0, -40)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 								
 								
 								enemy1_s.my_gg_s=my_gg_s;
@@ -480,7 +480,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 								y=-30+(10*y);
 			
-								enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+160),Quaternion.Euler(0,0, -25)).GetComponent("enemy1_s") as enemy1_s;
+								enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+160),Quaternion.Euler(0,0, -25)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 								
 								
 								enemy1_s.my_gg_s=my_gg_s;
@@ -495,7 +495,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 								y=-30+(10*y);
 			
-								enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)).GetComponent("enemy1_s") as enemy1_s;
+								enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+140),Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 								enemy1_s.my_gg_s=my_gg_s;
 								enemy1_s.my_camera=my_camera;
 								enemy1_s.speed=0.8f;
@@ -508,7 +508,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 								y=-30+(10*y);
 			
-								enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+160),Quaternion.Euler(0,0, 25)).GetComponent("enemy1_s") as enemy1_s;
+								enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+160),Quaternion.Euler(0,0, 25)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 								
 								
 								enemy1_s.my_gg_s=my_gg_s;
@@ -522,7 +522,7 @@ public class level_controller1_s : MonoBehaviour {
 			
 								y=-30+(10*y);
 			
-								enemy1_s=Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+180),Quaternion.Euler(0,0, 40)).GetComponent("enemy1_s") as enemy1_s;
+								enemy1_s=(Instantiate(enemy1,new Vector3(0,y,my_camera.transform.position.z+180),Quaternion.Euler(0,0, 40)) as GameObject).GetComponent("enemy1_s") as enemy1_s;
 								
 								
 								enemy1_s.my_gg_s=my_gg_s;
@@ -544,7 +544,7 @@ public class level_controller1_s : MonoBehaviour {
 		{
 			one_finish=1;
 		
-				stat_gui_s  my_load_progress_s =Instantiate(end_gui,transform.position,Quaternion.Euler(0,0, 0)).GetComponent("stat_gui_s") as stat_gui_s;
+				stat_gui_s  my_load_progress_s =(Instantiate(end_gui,transform.position,Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("stat_gui_s") as stat_gui_s;
 				
 				my_load_progress_s.next_level=next_level;
 				

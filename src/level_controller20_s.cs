@@ -121,7 +121,7 @@ public class level_controller20_s : MonoBehaviour {
 			{
 				rel[0]=0;
 
-				boss1_bomb_s=Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation).GetComponent("boss1_bomb_s") as boss1_bomb_s;
+				boss1_bomb_s=(Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation) as GameObject).GetComponent("boss1_bomb_s") as boss1_bomb_s;
 						
 						boss1_bomb_s.my_camera=my_camera;
 						boss1_bomb_s.my_gg_s=my_gg_s;
@@ -146,7 +146,7 @@ public class level_controller20_s : MonoBehaviour {
 			{
 				rel[0]=0;
 
-				boss1_bomb_s=Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation).GetComponent("boss1_bomb_s") as boss1_bomb_s;
+				boss1_bomb_s=(Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation) as GameObject).GetComponent("boss1_bomb_s") as boss1_bomb_s;
 						
 						boss1_bomb_s.my_camera=my_camera;
 						boss1_bomb_s.my_gg_s=my_gg_s;
@@ -173,7 +173,7 @@ public class level_controller20_s : MonoBehaviour {
 
 				
 				
-				boss=Instantiate(boss1,boss1.transform.position+new Vector3(0,0,my_camera.transform.position.z+200),boss1.transform.rotation);
+				boss=Instantiate(boss1,boss1.transform.position+new Vector3(0,0,my_camera.transform.position.z+200),boss1.transform.rotation) as GameObject;
 				
 				
 						
@@ -191,7 +191,7 @@ public class level_controller20_s : MonoBehaviour {
 		{
 			one_finish=1;
 		
-				stat_gui_s  my_load_progress_s =Instantiate(end_gui,transform.position,Quaternion.Euler(0,0, 0)).GetComponent("stat_gui_s") as stat_gui_s;
+				stat_gui_s  my_load_progress_s =(Instantiate(end_gui,transform.position,Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("stat_gui_s") as stat_gui_s;
 				
 				my_load_progress_s.next_level=next_level;
 				

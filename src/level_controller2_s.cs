@@ -119,7 +119,7 @@ public class level_controller2_s : MonoBehaviour {
 			{
 				rel[0]=0;
 
-				boss1_bomb_s=Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation).GetComponent("boss1_bomb_s") as boss1_bomb_s;
+				boss1_bomb_s=(Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation) as GameObject).GetComponent("boss1_bomb_s") as boss1_bomb_s;
 						
 						boss1_bomb_s.my_camera=my_camera;
 						boss1_bomb_s.my_gg_s=my_gg_s;
@@ -144,7 +144,7 @@ public class level_controller2_s : MonoBehaviour {
 			{
 				rel[0]=0;
 
-				boss1_bomb_s=Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation).GetComponent("boss1_bomb_s") as boss1_bomb_s;
+				boss1_bomb_s=(Instantiate(boss1_bomb,new Vector3(0,my_camera.transform.position.y+140,my_camera.transform.position.z+Random.value*300),boss1_bomb.transform.rotation) as GameObject).GetComponent("boss1_bomb_s") as boss1_bomb_s;
 						
 						boss1_bomb_s.my_camera=my_camera;
 						boss1_bomb_s.my_gg_s=my_gg_s;
@@ -190,7 +190,7 @@ public class level_controller2_s : MonoBehaviour {
 
 				
 
-				boss=Instantiate(boss1,new Vector3(0,my_camera.transform.position.y+100,my_camera.transform.position.z+120),boss1.transform.rotation);
+				boss=Instantiate(boss1,new Vector3(0,my_camera.transform.position.y+100,my_camera.transform.position.z+120),boss1.transform.rotation) as GameObject;
 						
 						
 				
@@ -206,7 +206,7 @@ public class level_controller2_s : MonoBehaviour {
 		{
 			one_finish=1;
 		
-				stat_gui_s  my_load_progress_s =Instantiate(end_gui,transform.position,Quaternion.Euler(0,0, 0)).GetComponent("stat_gui_s") as stat_gui_s;
+				stat_gui_s  my_load_progress_s =(Instantiate(end_gui,transform.position,Quaternion.Euler(0,0, 0)) as GameObject).GetComponent("stat_gui_s") as stat_gui_s;
 				
 				my_load_progress_s.next_level=next_level;
 				

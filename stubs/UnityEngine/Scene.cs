@@ -24,7 +24,7 @@ namespace UnityEngine
 		public override int GetHashCode() => base.GetHashCode();
 
 		// Copies the GameObject and its components with their public fields into the scene.
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject source = original as GameObject ?? (original as Component).gameObject;
 			var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
@@ -33,7 +33,7 @@ namespace UnityEngine
 			copy.transform.localScale = source.transform.localScale;
 			foreach (Component c in source.components.Skip(1))
 				copy.components.Add(c.Clone(copy));
-			return original is GameObject ? copy as T : copy.GetComponent(original.GetType().Name) as T;
+			return original is GameObject ? copy : copy.GetComponent(original.GetType().Name);
 		}
 
 		// The object leaves the scene at the end of the frame, and compares equal to null from then on.
