@@ -141,9 +141,9 @@ public class level_controller16_s : MonoBehaviour {
             enemy3_s.hp = 150;
         }
         if (((step > 1650) && (step < 2000))) {
-            rel[0]++;
-            if ((rel[0] > 80)) {
-                rel[0] = 0;
+            rel[1]++;
+            if ((rel[1] > 80)) {
+                rel[1] = 0;
                 enemy5_s = (Instantiate(enemy5, new Vector3(0, (my_camera.transform.position.y + 90), (my_camera.transform.position.z - 40)), Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("enemy5_s") as enemy5_s;
                 enemy5_s.my_gg_s = my_gg_s;
                 enemy5_s.my_camera = my_camera;
