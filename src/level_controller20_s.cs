@@ -106,6 +106,8 @@ public class level_controller20_s : MonoBehaviour {
 
 	void Update () {
 			
+			sky.renderer.material.SetColor("_Color", new Color(1.0f, 1.0f, 1.0f, sky_alpha));
+			
 		if(boss==null)
 		step++;
 
