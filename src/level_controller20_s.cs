@@ -189,7 +189,7 @@ public class level_controller20_s : MonoBehaviour {
 		my_end++;
 
 
-		if(my_end==250 && my_gg_s.dead==0 && one_finish==0)
+		if(my_end>=250 && my_gg_s.dead==0 && one_finish==0)
 		{
 			one_finish=1;
 		
