@@ -26,14 +26,14 @@ namespace UnityEngine
 		// Copies the GameObject and its components with their public fields into the scene.
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original as GameObject ?? (original as Component).gameObject;
+			var source = (GameObject)original;
 			var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			copy.transform.localScale = source.transform.localScale;
 			foreach (Component c in source.components.Skip(1))
 				copy.components.Add(c.Clone(copy));
-			return original is GameObject ? copy : copy.GetComponent(original.GetType().Name);
+			return copy;
 		}
 
 		// The object leaves the scene at the end of the frame, and compares equal to null from then on.
