@@ -46,23 +46,22 @@ public class back_controller5_s : MonoBehaviour {
 	public virtual void Start() {
 		color_norm = new Color((0.19f), (0.19f), (0.19f));
 		to_color = color_norm;
-		color_black = new Color(((float)1), (0.82f), (0.3f));
-		my_gg_s = (object)GameObject.Find("gg").GetComponent("gg_s") as gg_s;
+		color_black = new Color(1, (0.82f), (0.3f));
+		my_gg_s = GameObject.Find("gg").GetComponent("gg_s") as gg_s;
 		my_camera = GameObject.Find("camera");
 		// Low queue values draw before standard geometry; plane4 at 1 draws before the rest at 2,
 		// so it sits furthest back.
-		plane1.renderer.material.renderQueue = ((int)2);
-		plane2.renderer.material.renderQueue = ((int)2);
-		plane3.renderer.material.renderQueue = ((int)2);
-		plane4.renderer.material.renderQueue = ((int)1);
+		plane1.renderer.material.renderQueue = 2;
+		plane2.renderer.material.renderQueue = 2;
+		plane3.renderer.material.renderQueue = 2;
+		plane4.renderer.material.renderQueue = 1;
 		// Adds 0.2 to the existing scale on each axis rather than setting it.
-		transform.localScale = ((Vector3)(transform.localScale+new Vector3((0.2f), (0.2f), (0.2f))));
-		back_ef1.renderer.material.renderQueue = ((int)2);
-		back_ef2.renderer.material.renderQueue = ((int)2);
-		back_ef3.renderer.material.renderQueue = ((int)2);
+		transform.localScale = transform.localScale+new Vector3((0.2f), (0.2f), (0.2f));
+		back_ef1.renderer.material.renderQueue = 2;
+		back_ef2.renderer.material.renderQueue = 2;
+		back_ef3.renderer.material.renderQueue = 2;
 		my_light = GameObject.Find("Directional light");
-		(gameObject as GameObject).name = "back_controller";
-		return;
+		gameObject.name = "back_controller";
 	}
 	public virtual void Update() {
 		// Base heights are rewritten from the camera every frame, so the player-height shift below
@@ -82,15 +81,15 @@ public class back_controller5_s : MonoBehaviour {
 		// Above player height 0.6 the layers drop by a fraction of it; player y 8 drops plane1 by
 		// 2, plane2 by 1 and plane3 by 0.8.
 		if ((!(my_gg_s.transform.position.y<=(0.6f)))) {
-			float plane1_shift_y = plane1.transform.position.y-(my_gg_s.transform.position.y/(long)4);
+			float plane1_shift_y = plane1.transform.position.y-(my_gg_s.transform.position.y/4);
 			Vector3 plane1_shift_pos = plane1.transform.position;
 			plane1_shift_pos.y = plane1_shift_y;
 			plane1.transform.position = plane1_shift_pos;
-			float plane2_shift_y = plane2.transform.position.y-(my_gg_s.transform.position.y/(long)8);
+			float plane2_shift_y = plane2.transform.position.y-(my_gg_s.transform.position.y/8);
 			Vector3 plane2_shift_pos = plane2.transform.position;
 			plane2_shift_pos.y = plane2_shift_y;
 			plane2.transform.position = plane2_shift_pos;
-			float plane3_shift_y = plane3.transform.position.y-(my_gg_s.transform.position.y/(long)10);
+			float plane3_shift_y = plane3.transform.position.y-(my_gg_s.transform.position.y/10);
 			Vector3 plane3_shift_pos = plane3.transform.position;
 			plane3_shift_pos.y = plane3_shift_y;
 			plane3.transform.position = plane3_shift_pos;
@@ -125,26 +124,26 @@ public class back_controller5_s : MonoBehaviour {
 		back_ef3.transform.position = ef3_pos;
 		// Texture scroll scales with gg_s.scroll; plane1 at 0.06 slides six times faster than
 		// plane3 at 0.01.
-		plane1.renderer.material.mainTextureOffset = ((Vector2)(plane1.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.06f), (float)0)));
-		plane2.renderer.material.mainTextureOffset = ((Vector2)(plane2.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.03f), (float)0)));
-		plane3.renderer.material.mainTextureOffset = ((Vector2)(plane3.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.01f), (float)0)));
-		back_ef1.renderer.material.mainTextureOffset = ((Vector2)(back_ef1.renderer.material.mainTextureOffset+new Vector2((0.004f), (float)0)));
-		back_ef2.renderer.material.mainTextureOffset = ((Vector2)(back_ef2.renderer.material.mainTextureOffset+new Vector2((0.01f), (0.01f))));
-		back_ef3.renderer.material.mainTextureOffset = ((Vector2)(back_ef3.renderer.material.mainTextureOffset+new Vector2((-0.0005f), (float)0)));
+		plane1.renderer.material.mainTextureOffset = plane1.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.06f), 0);
+		plane2.renderer.material.mainTextureOffset = plane2.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.03f), 0);
+		plane3.renderer.material.mainTextureOffset = plane3.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.01f), 0);
+		back_ef1.renderer.material.mainTextureOffset = back_ef1.renderer.material.mainTextureOffset+new Vector2((0.004f), 0);
+		back_ef2.renderer.material.mainTextureOffset = back_ef2.renderer.material.mainTextureOffset+new Vector2((0.01f), (0.01f));
+		back_ef3.renderer.material.mainTextureOffset = back_ef3.renderer.material.mainTextureOffset+new Vector2((-0.0005f), 0);
 		Vector3 cloud_pos = new Vector3();
 		// Counts Updates, not seconds: from the initial 100 the first cloud spawns on the 101st
 		// frame, then one every 201 frames.
 		cloud_rel++;
-		if ((cloud_rel>(long)200)) {
-			cloud_rel = ((int)0);
-			float cloud_x = -(long)50;
-			float cloud_y = my_camera.transform.position.y+(long)30+(UnityEngine.Random.value*(long)20);
+		if ((cloud_rel>200)) {
+			cloud_rel = 0;
+			float cloud_x = -50;
+			float cloud_y = my_camera.transform.position.y+30+(UnityEngine.Random.value*20);
 			float camera_z = my_camera.transform.position.z;
-			cloud_pos = new Vector3(cloud_x, cloud_y, camera_z+(long)200);
-			back1_cloud_s new_cloud = (object)((GameObject)Instantiate(cloud, cloud_pos, Quaternion.Euler(((float)0), ((float)0), ((float)0)))).GetComponent("back1_cloud_s") as back1_cloud_s;
+			cloud_pos = new Vector3(cloud_x, cloud_y, camera_z+200);
+			back1_cloud_s new_cloud = ((GameObject)Instantiate(cloud, cloud_pos, Quaternion.Euler(0, 0, 0))).GetComponent("back1_cloud_s") as back1_cloud_s;
 			new_cloud.my_camera = my_camera;
 			// Speed is taken from the current scroll once, at spawn.
-			new_cloud.speed = (my_gg_s.scroll*(long)20);
+			new_cloud.speed = (my_gg_s.scroll*20);
 			new_cloud.my_parent = plane1;
 		}
 		tree_rel++;
@@ -157,19 +156,19 @@ public class back_controller5_s : MonoBehaviour {
 		// Dark mode rerolls the light intensity between 0.3 and 0.5 every frame for a flicker,
 		// while alpha climbs to about 1 in ten frames.
 		if (to_color==color_black) {
-			if ((!(alpha>=(long)1))) {
+			if ((!(alpha>=1))) {
 				alpha = (alpha+(0.1f));
 			}
 			my_light.light.intensity = ((0.3f)+(UnityEngine.Random.value*(0.2f)));
 		}
 		else {
 			// Intensity returns to 0.6 only while a fade-out is still running.
-			if ((!(alpha<=(long)0))) {
+			if ((!(alpha<=0))) {
 				alpha = (alpha-(0.1f));
 				my_light.light.intensity = (0.6f);
 			}
 		}
-		if ((!(alpha>(long)0))) {
+		if ((!(alpha>0))) {
 			back_ef1.renderer.enabled = false;
 			back_ef2.renderer.enabled = false;
 			back_ef3.renderer.enabled = false;
@@ -178,9 +177,9 @@ public class back_controller5_s : MonoBehaviour {
 			back_ef1.renderer.enabled = true;
 			back_ef2.renderer.enabled = true;
 			back_ef3.renderer.enabled = true;
-			back_ef1.renderer.material.SetColor("_TintColor", new Color((0.23f), (long)0, (long)0, alpha));
-			back_ef2.renderer.material.SetColor("_TintColor", new Color((0.22f), (long)0, (long)0, alpha));
-			back_ef3.renderer.material.SetColor("_Color", new Color((0.3f), (long)0, (long)0, alpha));
+			back_ef1.renderer.material.SetColor("_TintColor", new Color((0.23f), 0, 0, alpha));
+			back_ef2.renderer.material.SetColor("_TintColor", new Color((0.22f), 0, 0, alpha));
+			back_ef3.renderer.material.SetColor("_Color", new Color((0.3f), 0, 0, alpha));
 		}
 		float plane4_y = my_camera.transform.position.y-25;
 		Vector3 plane4_pos = plane4.transform.position;
@@ -213,10 +212,10 @@ public class back_controller5_s : MonoBehaviour {
 	/// the easing divisor; {0.6, 0, 0, 15} gives the 0.79 example in Update.
 	/// </summary>
 	public virtual void change_color(float[] parameters_arr) {
-		r = r+parameters_arr[(long)0];
-		g = g+parameters_arr[(long)1];
-		b = b+parameters_arr[(long)2];
-		change_time = parameters_arr[(long)3];
+		r = r+parameters_arr[0];
+		g = g+parameters_arr[1];
+		b = b+parameters_arr[2];
+		change_time = parameters_arr[3];
 	}
 	/// <summary>
 	/// Defaults before Start: the cloud counter starts at 100 so the first cloud comes early, and
@@ -225,7 +224,7 @@ public class back_controller5_s : MonoBehaviour {
 	public back_controller5_s() {
 		cloud_rel = (100);
 		tree_rel = (300);
-		color_red = new Color(((float)255), ((long)40), ((long)40));
+		color_red = new Color(255, 40, 40);
 		change_time = (15);
 	}
 }

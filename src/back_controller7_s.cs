@@ -39,21 +39,20 @@ public class back_controller7_s : MonoBehaviour {
 		color_norm = new Color((0.19f), (0.19f), (0.19f));
 		to_color = color_norm;
 		// Not a dark value; it serves only as the token compared against to_color in Update.
-		color_black = new Color(((float)1), (0.82f), (0.3f));
-		my_gg_s = (object)GameObject.Find("gg").GetComponent("gg_s") as gg_s;
+		color_black = new Color(1, (0.82f), (0.3f));
+		my_gg_s = GameObject.Find("gg").GetComponent("gg_s") as gg_s;
 		my_camera = GameObject.Find("camera");
 		// plane4's queue of 1 draws it ahead of the others at 2, making it the rearmost layer.
-		plane1.renderer.material.renderQueue = ((int)2);
-		plane2.renderer.material.renderQueue = ((int)2);
-		plane3.renderer.material.renderQueue = ((int)2);
-		plane4.renderer.material.renderQueue = ((int)1);
-		transform.localScale = ((Vector3)(transform.localScale+new Vector3((0.2f), (0.2f), (0.2f))));
-		back_ef1.renderer.material.renderQueue = ((int)2);
-		back_ef2.renderer.material.renderQueue = ((int)2);
-		back_ef3.renderer.material.renderQueue = ((int)2);
+		plane1.renderer.material.renderQueue = 2;
+		plane2.renderer.material.renderQueue = 2;
+		plane3.renderer.material.renderQueue = 2;
+		plane4.renderer.material.renderQueue = 1;
+		transform.localScale = transform.localScale+new Vector3((0.2f), (0.2f), (0.2f));
+		back_ef1.renderer.material.renderQueue = 2;
+		back_ef2.renderer.material.renderQueue = 2;
+		back_ef3.renderer.material.renderQueue = 2;
 		my_light = GameObject.Find("Directional light");
-		(gameObject as GameObject).name = "back_controller";
-		return;
+		gameObject.name = "back_controller";
 	}
 	public virtual void Update() {
 		float plane1_y = my_camera.transform.position.y-46;
@@ -72,15 +71,15 @@ public class back_controller7_s : MonoBehaviour {
 		// The shift subtracts player y divided by 4, 8 and 10; at player y 0.6 or lower nothing
 		// moves, and at y 2 plane1 drops 0.5.
 		if ((!(my_gg_s.transform.position.y<=(0.6f)))) {
-			float plane1_shift_y = plane1.transform.position.y-(my_gg_s.transform.position.y/(long)4);
+			float plane1_shift_y = plane1.transform.position.y-(my_gg_s.transform.position.y/4);
 			Vector3 plane1_shift_pos = plane1.transform.position;
 			plane1_shift_pos.y = plane1_shift_y;
 			plane1.transform.position = plane1_shift_pos;
-			float plane2_shift_y = plane2.transform.position.y-(my_gg_s.transform.position.y/(long)8);
+			float plane2_shift_y = plane2.transform.position.y-(my_gg_s.transform.position.y/8);
 			Vector3 plane2_shift_pos = plane2.transform.position;
 			plane2_shift_pos.y = plane2_shift_y;
 			plane2.transform.position = plane2_shift_pos;
-			float plane3_shift_y = plane3.transform.position.y-(my_gg_s.transform.position.y/(long)10);
+			float plane3_shift_y = plane3.transform.position.y-(my_gg_s.transform.position.y/10);
 			Vector3 plane3_shift_pos = plane3.transform.position;
 			plane3_shift_pos.y = plane3_shift_y;
 			plane3.transform.position = plane3_shift_pos;
@@ -114,18 +113,18 @@ public class back_controller7_s : MonoBehaviour {
 		Vector3 ef3_pos = back_ef3.transform.position;
 		ef3_pos.z = ef3_z;
 		back_ef3.transform.position = ef3_pos;
-		plane1.renderer.material.mainTextureOffset = ((Vector2)(plane1.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.06f), (float)0)));
-		plane2.renderer.material.mainTextureOffset = ((Vector2)(plane2.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.03f), (float)0)));
-		plane3.renderer.material.mainTextureOffset = ((Vector2)(plane3.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.01f), (float)0)));
+		plane1.renderer.material.mainTextureOffset = plane1.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.06f), 0);
+		plane2.renderer.material.mainTextureOffset = plane2.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.03f), 0);
+		plane3.renderer.material.mainTextureOffset = plane3.renderer.material.mainTextureOffset+new Vector2(my_gg_s.scroll*(0.01f), 0);
 		// Overlays drift at constant rates regardless of the player, even while their renderers
 		// are disabled.
-		back_ef1.renderer.material.mainTextureOffset = ((Vector2)(back_ef1.renderer.material.mainTextureOffset+new Vector2((0.004f), (float)0)));
-		back_ef2.renderer.material.mainTextureOffset = ((Vector2)(back_ef2.renderer.material.mainTextureOffset+new Vector2((0.01f), (0.01f))));
-		back_ef3.renderer.material.mainTextureOffset = ((Vector2)(back_ef3.renderer.material.mainTextureOffset+new Vector2((-0.0005f), (float)0)));
+		back_ef1.renderer.material.mainTextureOffset = back_ef1.renderer.material.mainTextureOffset+new Vector2((0.004f), 0);
+		back_ef2.renderer.material.mainTextureOffset = back_ef2.renderer.material.mainTextureOffset+new Vector2((0.01f), (0.01f));
+		back_ef3.renderer.material.mainTextureOffset = back_ef3.renderer.material.mainTextureOffset+new Vector2((-0.0005f), 0);
 		// The counter wraps past 200 but triggers no spawn in this class.
 		cloud_rel++;
-		if ((cloud_rel>(long)200)) {
-			cloud_rel = ((int)0);
+		if ((cloud_rel>200)) {
+			cloud_rel = 0;
 		}
 		tree_rel++;
 		// Exponential ease toward color_norm: with change_time 15 the gap shrinks by a fifteenth
@@ -137,7 +136,7 @@ public class back_controller7_s : MonoBehaviour {
 		// While dark, alpha rises by 0.1 per frame until it reaches 1, and the light flickers
 		// between 0.3 and 0.5.
 		if (to_color==color_black) {
-			if ((!(alpha>=(long)1))) {
+			if ((!(alpha>=1))) {
 				alpha = (alpha+(0.1f));
 			}
 			my_light.light.intensity = ((0.3f)+(UnityEngine.Random.value*(0.2f)));
@@ -145,14 +144,14 @@ public class back_controller7_s : MonoBehaviour {
 		else {
 			// When fading out, alpha drops by 0.1 per frame and the light is held at 0.6 until the
 			// overlays vanish.
-			if ((!(alpha<=(long)0))) {
+			if ((!(alpha<=0))) {
 				alpha = (alpha-(0.1f));
 				my_light.light.intensity = (0.6f);
 			}
 		}
 		// At alpha 0 or below the overlays are not drawn; otherwise alpha goes into each overlay's
 		// tint over a red base.
-		if ((!(alpha>(long)0))) {
+		if ((!(alpha>0))) {
 			back_ef1.renderer.enabled = false;
 			back_ef2.renderer.enabled = false;
 			back_ef3.renderer.enabled = false;
@@ -161,9 +160,9 @@ public class back_controller7_s : MonoBehaviour {
 			back_ef1.renderer.enabled = true;
 			back_ef2.renderer.enabled = true;
 			back_ef3.renderer.enabled = true;
-			back_ef1.renderer.material.SetColor("_TintColor", new Color((0.23f), (long)0, (long)0, alpha));
-			back_ef2.renderer.material.SetColor("_TintColor", new Color((0.22f), (long)0, (long)0, alpha));
-			back_ef3.renderer.material.SetColor("_Color", new Color((0.3f), (long)0, (long)0, alpha));
+			back_ef1.renderer.material.SetColor("_TintColor", new Color((0.23f), 0, 0, alpha));
+			back_ef2.renderer.material.SetColor("_TintColor", new Color((0.22f), 0, 0, alpha));
+			back_ef3.renderer.material.SetColor("_Color", new Color((0.3f), 0, 0, alpha));
 		}
 		// plane4 only tracks the camera's height, with no player shift or texture scroll.
 		float plane4_y = my_camera.transform.position.y-25;
@@ -193,10 +192,10 @@ public class back_controller7_s : MonoBehaviour {
 	/// color_norm in one frame.
 	/// </summary>
 	public virtual void change_color(float[] parameters_arr) {
-		r = r+parameters_arr[(long)0];
-		g = g+parameters_arr[(long)1];
-		b = b+parameters_arr[(long)2];
-		change_time = parameters_arr[(long)3];
+		r = r+parameters_arr[0];
+		g = g+parameters_arr[1];
+		b = b+parameters_arr[2];
+		change_time = parameters_arr[3];
 	}
 	/// <summary>
 	/// Construction-time defaults; change_time 15 governs easing until change_color replaces it.
@@ -204,7 +203,7 @@ public class back_controller7_s : MonoBehaviour {
 	public back_controller7_s() {
 		cloud_rel = (100);
 		tree_rel = (300);
-		color_red = new Color(((float)255), ((long)40), ((long)40));
+		color_red = new Color(255, 40, 40);
 		change_time = (15);
 	}
 }
