@@ -59,17 +59,17 @@ public class back_controller16_s : MonoBehaviour
         (plane3_pos).y = plane3_y;
         plane3.transform.position = plane3_pos;
 
-        if (!(((Component)my_gg_s).transform.position.y <= 0.60000f))
+        if (!(my_gg_s.transform.position.y <= 0.60000f))
         {
-            float plane1_low_y = (plane1.transform.position.y - (((Component)my_gg_s).transform.position.y / 4.000000f));
+            float plane1_low_y = (plane1.transform.position.y - (my_gg_s.transform.position.y / 4.000000f));
             Vector3 plane1_low_pos = plane1.transform.position;
             (plane1_low_pos).y = plane1_low_y;
             plane1.transform.position = plane1_low_pos;
-            float plane2_low_y = (plane2.transform.position.y - (((Component)my_gg_s).transform.position.y / 8.000000f));
+            float plane2_low_y = (plane2.transform.position.y - (my_gg_s.transform.position.y / 8.000000f));
             Vector3 plane2_low_pos = plane2.transform.position;
             (plane2_low_pos).y = plane2_low_y;
             plane2.transform.position = plane2_low_pos;
-            float plane3_low_y = (plane3.transform.position.y - (((Component)my_gg_s).transform.position.y / 8.000000f));
+            float plane3_low_y = (plane3.transform.position.y - (my_gg_s.transform.position.y / 8.000000f));
             Vector3 plane3_low_pos = plane3.transform.position;
             (plane3_low_pos).y = plane3_low_y;
             plane3.transform.position = plane3_low_pos;
