@@ -103,10 +103,6 @@ public class moga_s : MonoBehaviour
 	/// </summary>
 	private int pause_time;
 	
-	public moga_s()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		// On a 1280x720 screen the cursor is 128 by 93.6 pixels and starts at 640,360.
@@ -128,32 +124,32 @@ public class moga_s : MonoBehaviour
 			shop_button_return_s = (shop_button_return_s)GameObject.Find("button_return").GetComponent("shop_button_return_s");
 		}
 		if (curr_scene == "base_menu"){
-			button_exit_game_s = GameObject.Find("game_exit").GetComponent<button_exit_game_s>() as button_exit_game_s;
-			button_new_s = GameObject.Find("game_new").GetComponent<button_new_s>() as button_new_s;
-			button_to_mission_select_s = GameObject.Find("game_start").GetComponent<button_to_mission_select_s>() as button_to_mission_select_s;
-			options_button_s = GameObject.Find("options_button").GetComponent<options_button_s>() as options_button_s;
-			facebook_s = GameObject.Find("facebook").GetComponent<facebook_s>() as facebook_s;
-			moregames_s = GameObject.Find("moregames").GetComponent<moregames_s>() as moregames_s;
-			rateme_s = GameObject.Find("rateme").GetComponent<rateme_s>() as rateme_s;
-			adv_s = GameObject.Find("adv").GetComponent<adv_s>() as adv_s;
+			button_exit_game_s = GameObject.Find("game_exit").GetComponent<button_exit_game_s>();
+			button_new_s = GameObject.Find("game_new").GetComponent<button_new_s>();
+			button_to_mission_select_s = GameObject.Find("game_start").GetComponent<button_to_mission_select_s>();
+			options_button_s = GameObject.Find("options_button").GetComponent<options_button_s>();
+			facebook_s = GameObject.Find("facebook").GetComponent<facebook_s>();
+			moregames_s = GameObject.Find("moregames").GetComponent<moregames_s>();
+			rateme_s = GameObject.Find("rateme").GetComponent<rateme_s>();
+			adv_s = GameObject.Find("adv").GetComponent<adv_s>();
 		}
 		// The pause screen's buttons are not fetched here. Update finds them later, because they
 		// exist only while the game is paused.
 		if (curr_scene == "options")
-			options_return_s = GameObject.Find("return_button").GetComponent<options_return_s>() as options_return_s;
+			options_return_s = GameObject.Find("return_button").GetComponent<options_return_s>();
 		if (curr_scene == "mission"){
-			button_to_shop_s = GameObject.Find("button_start").GetComponent<button_to_shop_s>() as button_to_shop_s;
-			mission_return_s = GameObject.Find("return").GetComponent<mission_return_s>() as mission_return_s;
+			button_to_shop_s = GameObject.Find("button_start").GetComponent<button_to_shop_s>();
+			mission_return_s = GameObject.Find("return").GetComponent<mission_return_s>();
 		}
 		if (curr_scene == "diff"){
-			diff_return_s = GameObject.Find("return").GetComponent<diff_return_s>() as diff_return_s;
-			diff_easy_s = GameObject.Find("level_easy").GetComponent<diff_easy_s>() as diff_easy_s;
-			diff_norm_s = GameObject.Find("level_norm").GetComponent<diff_norm_s>() as diff_norm_s;
-			diff_hard_s = GameObject.Find("level_hard").GetComponent<diff_hard_s>() as diff_hard_s;
+			diff_return_s = GameObject.Find("return").GetComponent<diff_return_s>();
+			diff_easy_s = GameObject.Find("level_easy").GetComponent<diff_easy_s>();
+			diff_norm_s = GameObject.Find("level_norm").GetComponent<diff_norm_s>();
+			diff_hard_s = GameObject.Find("level_hard").GetComponent<diff_hard_s>();
 		}
 		if (curr_scene == "rateme"){
-			button_later_s = GameObject.Find("button_later").GetComponent<button_later_s>() as button_later_s;
-			button_rateme_s = GameObject.Find("button_rateme").GetComponent<button_rateme_s>() as button_rateme_s;
+			button_later_s = GameObject.Find("button_later").GetComponent<button_later_s>();
+			button_rateme_s = GameObject.Find("button_rateme").GetComponent<button_rateme_s>();
 		}
 	}
 	
@@ -476,23 +472,23 @@ public class moga_s : MonoBehaviour
 	{
 		// Stores the stick value as the target that the next Update applies to the cursor and
 		// eases dir_x toward.
-		dir_x2 = System.Convert.ToSingle(value);
+		dir_x2 = value;
 	}
 	
 	public virtual void get_dir_y(float value)
 	{
 		// Same as get_dir_x for the vertical axis, which Update uses for cursor_y and dir_y.
-		dir_y2 = System.Convert.ToSingle(value);
+		dir_y2 = value;
 	}
 	
 	public virtual void get_dir_z(float value)
 	{
-		dir_z2 = System.Convert.ToSingle(value);
+		dir_z2 = value;
 	}
 	
 	public virtual void get_dir_r(float value)
 	{
-		dir_r2 = System.Convert.ToSingle(value);
+		dir_r2 = value;
 	}
 	
 	/// <summary>

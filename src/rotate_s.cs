@@ -16,7 +16,7 @@ public class rotate_s : MonoBehaviour
 	public virtual void Start()
 	{
 		// Found once by name, so the object named "gg" must exist when Start runs.
-		gg = GameObject.Find("gg").GetComponent<gg_s>() as gg_s;
+		gg = GameObject.Find("gg").GetComponent<gg_s>();
 	}
 	
 	public virtual void Update()
