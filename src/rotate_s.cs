@@ -27,20 +27,11 @@ public class rotate_s : MonoBehaviour
 	public virtual float smooth_rotate(Vector2 pos1, Vector2 pos2, float rot_speed)
 	{
 		float rot_k = 0;
-		Vector2 left_probe_pos;
-		Vector2 right_probe_pos;
-		left_probe_pos = default(Vector2);
-		right_probe_pos = default(Vector2);
-		left_probe_pos.x = pos1.x;
-		left_probe_pos.y = pos1.y;
-		right_probe_pos.x = pos1.x;
-		right_probe_pos.y = pos1.y;
+		Vector2 left_probe_pos = pos1;
+		Vector2 right_probe_pos = pos1;
 		// Bearing from pos1 to pos2 in degrees plus 90, converted to radians.
 		float k = (Mathf.Atan2(pos2.x - pos1.x, pos2.y - pos1.y) * Mathf.Rad2Deg + 90) * Mathf.Deg2Rad;
-		Vector2 back_probe_pos;
-		back_probe_pos = default(Vector2);
-		back_probe_pos.x = pos1.x;
-		back_probe_pos.y = pos1.y;
+		Vector2 back_probe_pos = pos1;
 		back_probe_pos.x = back_probe_pos.x - Mathf.Cos(k) * 30;
 		back_probe_pos.y = back_probe_pos.y + Mathf.Sin(k) * 30;
 		rot_k = (rot + 10) * Mathf.Deg2Rad;
@@ -49,10 +40,7 @@ public class rotate_s : MonoBehaviour
 		rot_k = (rot - 10) * Mathf.Deg2Rad;
 		right_probe_pos.x = right_probe_pos.x - Mathf.Cos(rot_k) * 10;
 		right_probe_pos.y = right_probe_pos.y + Mathf.Sin(rot_k) * 10;
-		Vector2 nose_probe_pos;
-		nose_probe_pos = default(Vector2);
-		nose_probe_pos.x = pos1.x;
-		nose_probe_pos.y = pos1.y;
+		Vector2 nose_probe_pos = pos1;
 		rot_k = (rot + 180) * Mathf.Deg2Rad;
 		nose_probe_pos.x = nose_probe_pos.x - Mathf.Cos(rot_k) * 30;
 		nose_probe_pos.y = nose_probe_pos.y + Mathf.Sin(rot_k) * 30;
