@@ -116,10 +116,7 @@ public class back_controller16_s : MonoBehaviour
         if ((cloud_rel > 200))
         {
             cloud_rel = 0;
-            float cloud_x = -50f;
-            float cloud_y = ((my_camera.transform.position.y + 30f) + (Random.value * 20f));
-            Vector3 camera_pos = my_camera.transform.position;
-            cloud_pos = new Vector3(cloud_x, cloud_y, (camera_pos).z + 200f);
+            cloud_pos = new Vector3(-50f, (my_camera.transform.position.y + 30f) + (Random.value * 20f), my_camera.transform.position.z + 200f);
 
             back1_cloud_s new_cloud = ((back1_cloud_s)((GameObject)Object.Instantiate(cloud, cloud_pos, Quaternion.Euler(0f, 0f, 0f))).GetComponent("back1_cloud_s"));
             new_cloud.my_camera = my_camera;

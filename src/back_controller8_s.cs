@@ -131,10 +131,7 @@ public class back_controller8_s : MonoBehaviour {
 		// Spawn point: x fixed at -50, y 30 to 50 above the camera, and z 200 past it.
 		if ((cloud_rel>200)) {
 			cloud_rel = 0;
-			float cloud_x = -50;
-			float cloud_y = my_camera.transform.position.y+30+(UnityEngine.Random.value*20);
-			float camera_z = my_camera.transform.position.z;
-			cloud_pos = new Vector3(cloud_x, cloud_y, camera_z+200);
+			cloud_pos = new Vector3(-50, my_camera.transform.position.y+30+(UnityEngine.Random.value*20), my_camera.transform.position.z+200);
 			back1_cloud_s new_cloud = ((GameObject)Instantiate(cloud, cloud_pos, Quaternion.Euler(0, 0, 0))).GetComponent("back1_cloud_s") as back1_cloud_s;
 			new_cloud.my_camera = my_camera;
 			// Cloud speed is 20 times the scroll value at spawn time.
