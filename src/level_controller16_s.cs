@@ -240,8 +240,8 @@ public class level_controller16_s : MonoBehaviour {
         }
         if (((step > 5100) && (GameObject.FindGameObjectsWithTag("enemy").Length == 0) && (my_gg_s.dead == 0) && (one_finish == 0))) {
             one_finish = 1;
-            stat_gui_s a = (Instantiate(end_gui, this.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("stat_gui_s") as stat_gui_s;
-            a.next_level = next_level;
+            stat_gui_s stat_gui = (Instantiate(end_gui, this.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("stat_gui_s") as stat_gui_s;
+            stat_gui.next_level = next_level;
             my_gg_s.to_side = 1;
         }
     }
@@ -255,9 +255,9 @@ public class level_controller16_s : MonoBehaviour {
     }
     
     public virtual void enemy11_attack() {
-        int a;
-        a = (int)(1 + Mathf.Ceil((Random.value * 3)));
-        if ((a != 1)) {
+        int skipped_row;
+        skipped_row = (int)(1 + Mathf.Ceil((Random.value * 3)));
+        if ((skipped_row != 1)) {
             y = -7;
             y = (-30 + (10 * y));
             enemy11_first_s = (Instantiate(enemy11, new Vector3(0, (y + 30), (my_camera.transform.position.z + 130)), Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("enemy11_s") as enemy11_s;
@@ -277,7 +277,7 @@ public class level_controller16_s : MonoBehaviour {
             enemy11_first_s.second = enemy11_second_s.gameObject;
             enemy11_second_s.second = enemy11_first_s.gameObject;
         }
-        if ((a != 2)) {
+        if ((skipped_row != 2)) {
             y = -2;
             y = (-30 + (10 * y));
             enemy11_first_s = (Instantiate(enemy11, new Vector3(0, (y + 30), (my_camera.transform.position.z + 130)), Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("enemy11_s") as enemy11_s;
@@ -297,7 +297,7 @@ public class level_controller16_s : MonoBehaviour {
             enemy11_first_s.second = enemy11_second_s.gameObject;
             enemy11_second_s.second = enemy11_first_s.gameObject;
         }
-        if ((a != 3)) {
+        if ((skipped_row != 3)) {
             y = 3;
             y = (-30 + (10 * y));
             enemy11_first_s = (Instantiate(enemy11, new Vector3(0, (y + 30), (my_camera.transform.position.z + 130)), Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("enemy11_s") as enemy11_s;
@@ -317,7 +317,7 @@ public class level_controller16_s : MonoBehaviour {
             enemy11_first_s.second = enemy11_second_s.gameObject;
             enemy11_second_s.second = enemy11_first_s.gameObject;
         }
-        if ((a != 4)) {
+        if ((skipped_row != 4)) {
             y = 8;
             y = (-30 + (10 * y));
             enemy11_first_s = (Instantiate(enemy11, new Vector3(0, (y + 30), (my_camera.transform.position.z + 130)), Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("enemy11_s") as enemy11_s;
@@ -337,7 +337,7 @@ public class level_controller16_s : MonoBehaviour {
             enemy11_first_s.second = enemy11_second_s.gameObject;
             enemy11_second_s.second = enemy11_first_s.gameObject;
         }
-        if ((a != 5)) {
+        if ((skipped_row != 5)) {
             y = 13;
             y = (-30 + (10 * y));
             enemy11_first_s = (Instantiate(enemy11, new Vector3(0, (y + 30), (my_camera.transform.position.z + 130)), Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("enemy11_s") as enemy11_s;

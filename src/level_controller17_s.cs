@@ -122,8 +122,8 @@ public class level_controller17_s : MonoBehaviour {
         }
         if (((step > 1800) && (my_gg_s.dead == 0) && (one_finish == 0))) {
             one_finish = 1;
-            stat_gui_s a = (Instantiate(end_gui, this.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("stat_gui_s") as stat_gui_s;
-            a.next_level = next_level;
+            stat_gui_s stat_gui = (Instantiate(end_gui, this.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("stat_gui_s") as stat_gui_s;
+            stat_gui.next_level = next_level;
             my_gg_s.to_side = 1;
         }
     }
