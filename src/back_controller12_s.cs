@@ -111,7 +111,7 @@ public class back_controller12_s : MonoBehaviour
 		back_ef2.renderer.material.mainTextureOffset += new Vector2(0.010f,0.010f);
 		back_ef3.renderer.material.mainTextureOffset += new Vector2(-0.0005f,0);
 		
-		Vector3 c = new Vector3();
+		Vector3 cloud_pos = new Vector3();
         //	TIMING LOGIC  
 
 		cloud_rel ++;

@@ -111,14 +111,14 @@ public class back_controller13_s : MonoBehaviour
 		back_ef2.renderer.material.mainTextureOffset += new Vector2(0.010f,0.010f);
 		back_ef3.renderer.material.mainTextureOffset += new Vector2(-0.0005f,0);
 		
-		Vector3 c = new Vector3();
+		Vector3 cloud_pos = new Vector3();
         //	TIMING LOGIC  
 
 		cloud_rel ++;
 		if (cloud_rel > 200) {
 			cloud_rel = 0;
-			c = new Vector3( -50,my_camera.transform.position.y + 30 + Random.value*20,my_camera.transform.position.z + 200);
-			back1_cloud_s script_inst = ((GameObject.Instantiate(cloud, c, Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("back1_cloud_s")) as back1_cloud_s;
+			cloud_pos = new Vector3( -50,my_camera.transform.position.y + 30 + Random.value*20,my_camera.transform.position.z + 200);
+			back1_cloud_s script_inst = ((GameObject.Instantiate(cloud, cloud_pos, Quaternion.Euler(0, 0, 0)) as GameObject).GetComponent("back1_cloud_s")) as back1_cloud_s;
 			script_inst.my_camera = my_camera;
 			script_inst.speed=my_gg_s.scroll*20;
 			script_inst.my_parent = plane1 ;

@@ -47,35 +47,35 @@ public class back_controller4_s : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		float my_camera_y=my_camera.transform.position.y-46;
+		float plane_y=my_camera.transform.position.y-46;
 		Vector3 my_position=plane1.transform.position;
-		my_position.y=my_camera_y;
+		my_position.y=plane_y;
 		plane1.transform.position=my_position;
 		
-		my_camera_y=my_camera.transform.position.y-48;
+		plane_y=my_camera.transform.position.y-48;
 		my_position=plane2.transform.position;
-		my_position.y=my_camera_y;	
+		my_position.y=plane_y;	
 		plane2.transform.position=my_position;
 		
-		my_camera_y=my_camera.transform.position.y-26;
+		plane_y=my_camera.transform.position.y-26;
 		my_position=plane3.transform.position;
-		my_position.y=my_camera_y;	
+		my_position.y=plane_y;	
 		plane3.transform.position=my_position;
 		
 		if(my_gg_s.transform.position.y>0.6f){
-			my_camera_y=plane1.transform.position.y-my_gg_s.transform.position.y/4;
+			plane_y=plane1.transform.position.y-my_gg_s.transform.position.y/4;
 			my_position=plane1.transform.position;
-			my_position.y=my_camera_y;	
+			my_position.y=plane_y;	
 			plane1.transform.position=my_position;
 			
-			my_camera_y=plane2.transform.position.y-my_gg_s.transform.position.y/8;
+			plane_y=plane2.transform.position.y-my_gg_s.transform.position.y/8;
 			my_position=plane2.transform.position;
-			my_position.y=my_camera_y;	
+			my_position.y=plane_y;	
 			plane2.transform.position=my_position;
 			
-			my_camera_y=plane3.transform.position.y-my_gg_s.transform.position.y/10;
+			plane_y=plane3.transform.position.y-my_gg_s.transform.position.y/10;
 			my_position=plane3.transform.position;
-			my_position.y=my_camera_y;	
+			my_position.y=plane_y;	
 			plane3.transform.position=my_position;
 		}
 		
@@ -165,9 +165,9 @@ public class back_controller4_s : MonoBehaviour {
 		back_ef3.renderer.material.SetColor("_Color",new Color(0.3f,0,0,alpha));
 		}
 		
-		my_camera_y=my_camera.transform.position.y-25;
+		plane_y=my_camera.transform.position.y-25;
 		my_position=plane4.transform.position;
-		my_position.y=my_camera_y;
+		my_position.y=plane_y;
 		plane4.transform.position=my_position;		 
 	}
 	
