@@ -255,8 +255,7 @@ public class level_controller16_s : MonoBehaviour {
     }
     
     public virtual void enemy11_attack() {
-        int skipped_row;
-        skipped_row = (int)(1 + Mathf.Ceil((Random.value * 3)));
+        int skipped_row = (int)(1 + Mathf.Ceil((Random.value * 3)));
         if ((skipped_row != 1)) {
             y = -7;
             y = (-30 + (10 * y));
